@@ -1,0 +1,16 @@
+using BenchmarkDotNet;
+using BenchmarkDotNet.Plugins;
+using System;
+
+namespace Console
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            // The runner is created with null plugins and runs every [Benchmark] method in
+            // IsbnBenchmark.
+            new BenchmarkRunner((IBenchmarkPlugins)null).Run<IsbnBenchmark>();
+        }
+    }
+}
