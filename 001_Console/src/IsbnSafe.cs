@@ -18,7 +18,7 @@ public static class IsbnSafe {
             char digit = isbn[i];
             // this is not a digit, so ignore
             if (digit == '-') continue;
-            if ((digit >= '0' && digit <= '9') || digit == 'X')
+            if ((digit >= '0' && digit <= '9') || (digit == 'X' && k == CodeLen - 1))
                 code[k++] = digit;
             // just to be sure that it's a valid digit
             else return false;
