@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 /// <summary>
@@ -53,7 +54,7 @@ internal static class Isbn
         if (!string.IsNullOrEmpty(isbn10))
         {
             // Only the first nine characters must be numeric, because the tenth may be 'X'.
-            if (isbn10.Length != 10 || !long.TryParse(isbn10.Substring(0, isbn10.Length - 1), out _))
+            if (isbn10.Length != 10 || !long.TryParse(isbn10.Substring(0, isbn10.Length - 1), NumberStyles.None, CultureInfo.InvariantCulture, out _))
             {
                 return false;
             }
@@ -96,7 +97,7 @@ internal static class Isbn
         if (!string.IsNullOrEmpty(isbn13))
         {
             // All thirteen characters must be numeric, since the ISBN-13 check digit is never 'X'.
-            if (isbn13.Length != 13 || !long.TryParse(isbn13, out _))
+            if (isbn13.Length != 13 || !long.TryParse(isbn13, NumberStyles.None, CultureInfo.InvariantCulture, out _))
             {
                 return false;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 /// <summary>
 /// Прежняя проверка ISBN.
@@ -48,7 +49,7 @@ internal static class IsbnTmp
         {
             // Only the first nine characters must parse, which leaves room for an 'X' check
             // character.
-            if (isbn10.Length != 10 || !long.TryParse(isbn10.Substring(0, 9), out _))
+            if (isbn10.Length != 10 || !long.TryParse(isbn10.Substring(0, 9), NumberStyles.None, CultureInfo.InvariantCulture, out _))
             {
                 return false;
             }
@@ -89,7 +90,7 @@ internal static class IsbnTmp
 
         if (!string.IsNullOrEmpty(isbn13))
         {
-            if (isbn13.Length != 13 || !long.TryParse(isbn13, out _))
+            if (isbn13.Length != 13 || !long.TryParse(isbn13, NumberStyles.None, CultureInfo.InvariantCulture, out _))
             {
                 return false;
             }

@@ -28,6 +28,7 @@ namespace Tests
                 // X stands for ten only in the last place, and only ASCII digits count.
                 Assert.IsFalse(validator.IsValid("X-8044-2957-X"));
                 Assert.IsFalse(validator.IsValid("\uFF10-8044-2957-X"));
+                Assert.IsFalse(validator.IsValid("+80442957X"));
                 Assert.AreEqual(validator.NullIsValid, validator.IsValid(null));
             }
         }
@@ -39,6 +40,7 @@ namespace Tests
             {
                 Assert.IsTrue(isValid("978-0-306-40615-7"));
                 Assert.IsFalse(isValid("978-0-306-40615-8"));
+                Assert.IsFalse(isValid("+780306406157"));
             }
         }
 
