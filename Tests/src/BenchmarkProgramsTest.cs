@@ -8,7 +8,7 @@ namespace Tests
     [TestFixture]
     public class BenchmarkProgramsTest
     {
-        // The global namespace Console of 001_Console hides System.Console here.
+        // The namespace Console of the Console project hides System.Console here.
         private static string CaptureOutput(Action main)
         {
             var consoleOut = System.Console.Out;
