@@ -1,5 +1,4 @@
 using BenchmarkDotNet;
-using BenchmarkDotNet.Plugins;
 using System;
 
 namespace Console
@@ -10,7 +9,7 @@ namespace Console
         {
             // The runner is created with null plugins and runs every [Benchmark] method in
             // IsbnBenchmark.
-            new BenchmarkRunner((IBenchmarkPlugins)null).Run<IsbnBenchmark>();
+            new BenchmarkRunner(null).Run<IsbnBenchmark>();
         }
     }
 }
