@@ -11,11 +11,11 @@ public static class IsbnEx1
     {
         if (value == null) return true;
 
-        var singleOccurence = (string) value;
-        if (!string.IsNullOrEmpty(singleOccurence))
+        var isbn = (string) value;
+        if (!string.IsNullOrEmpty(isbn))
         {
             var n = 0L;
-            var charArray = singleOccurence.ToCharArray();
+            var charArray = isbn.ToCharArray();
             for (var i = 0; i < charArray.Length; i++)
             {
                 if (charArray[i] == '-')
