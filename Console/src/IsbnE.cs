@@ -50,7 +50,7 @@ public static class IsbnE {
                 return false;
             }
         }
-        // Weights run 1 to 9. For 030640615 the sum is 156, and 156 % 11 = 2, which matches the
+        // Weights run 1 to 9. For 030640615 the sum is 145, and 145 % 11 = 2, which matches the
         // check digit 2.
         var remainder = sum % 11;
         var check = isbn [9];
