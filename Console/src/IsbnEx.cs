@@ -53,7 +53,7 @@ public static unsafe class IsbnEx
                 // checked.
                 if (pIsbnWrite < pIsbnEnd)
                 {
-                    *pIsbnWrite = new char();
+                    *pIsbnWrite = '\0';
                 }
             }
 
