@@ -1,9 +1,9 @@
 public static partial class IsbnExx {
     public static bool IsValid(string val) {
         if (string.IsNullOrEmpty(val)) return false;
-        int dash = 0;
+        int length = 0;
         for (var i = 0; i < val.Length; i++)
-            if (val[i] != '-') ++dash;
-        return dash == 10 && IsValidIsbn10(val);
+            if (val[i] != '-') ++length;
+        return length == 10 && IsValidIsbn10(val);
     }
 }
